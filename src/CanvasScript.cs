@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class CanvasScript : MonoBehaviour {
+
+	/// <summary>
+	/// Only 1 loads a scene; the music clone is kept alive so it carries over into scene 1.
+	/// </summary>
+	public void LoadLevel(int levelname){
+		if (levelname == 0) {
+		} else if (levelname == 1) {
+			SceneManager.LoadScene (1);
+			DontDestroyOnLoad (GameObject.Find ("happyMusic(Clone)"));
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class SceneScript : MonoBehaviour {
+
+	void Update () {
+		// Escape is also the Android back key.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
+			Application.Quit();
+		}
+	}
+}
