@@ -6,9 +6,9 @@ public class CanvasScript : MonoBehaviour {
 	/// <summary>
 	/// Only 1 loads a scene; the music clone is kept alive so it carries over into scene 1.
 	/// </summary>
-	public void LoadLevel(int levelname){
-		if (levelname == 0) {
-		} else if (levelname == 1) {
+	public void LoadLevel(int level){
+		if (level == 0) {
+		} else if (level == 1) {
 			SceneManager.LoadScene (1);
 			DontDestroyOnLoad (GameObject.Find ("happyMusic(Clone)"));
 		}
